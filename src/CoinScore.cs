@@ -1,0 +1,54 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Counts candy picked up in play and adds it to the running total kept in the "candyfinal"
+/// preference.
+/// </summary>
+[Serializable]
+public class CoinScore : MonoBehaviour
+{
+    public int candy;
+    public GUISkin customSkin;
+    public Canvas canvas1;
+    public TextMesh candyscore;
+    public TextMesh candyscore2;
+    public bool gameOver;
+
+    public virtual void Start()
+    {
+        // Adds the saved total to any count set in the Inspector, so candy carries over between
+        // sessions; with no saved key the start is 0 plus that count.
+        candy = PlayerPrefs.GetInt("candyfinal") + candy;
+        candyscore.text = RuntimeServices.op_Addition(" ", (object)candy);
+    }
+
+    public virtual void OnTriggerEnter2D(Collider2D other)
+    {
+        Debug.Log((object)"OnTriggerEnter() was called");
+        // Only objects tagged "candy" count; any other trigger is ignored.
+        if (((Component)other).tag == "candy") {
+            candy++;
+            candyscore.text = RuntimeServices.op_Addition(" ", (object)candy);
+            Debug.Log((object)"Other object is a coin");
+            Debug.Log((object)RuntimeServices.op_Addition("Score is now ", (object)candy));
+            Destroy((UnityEngine.Object)((Component)other).gameObject);
+            // The total is saved on every pickup, so it survives even if the level ends abruptly.
+            PlayerPrefs.SetInt("candyfinal", candy);
+        }
+    }
+
+    public virtual void Awake()
+    {
+        if (!gameOver)
+            gameOver = true;
+    }
+
+    public virtual void Main()
+    {
+        // Both labels use the "Candy: " prefix, while Start and pickups use a single space.
+        candyscore.text = RuntimeServices.op_Addition("Candy: ", (object)candy);
+        candyscore2.text = RuntimeServices.op_Addition("Candy: ", (object)candy);
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Attached to the collectible itself, so the pickup removes this object, not the player.
+/// </summary>
+[Serializable]
+public class Colectables : MonoBehaviour
+{
+    public int candy;
+    public Text candyscore;
+
+    public virtual void OnTriggerEnter2D(Collider2D other)
+    {
+        // Reacts only to the object tagged "Player".
+        if (((Component)other).tag == "Player") {
+            Debug.Log((object)"Other object is a coin");
+            // This count belongs to this object and is lost when it is destroyed, so the label
+            // only ever shows 1.
+            candy++;
+            candyscore.text = RuntimeServices.op_Addition("Score: ", (object)candy);
+            Debug.Log((object)RuntimeServices.op_Addition("Coin is now ", (object)candy));
+            Destroy((UnityEngine.Object)((Component)this).gameObject);
+        }
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Score : UnityEngine.MonoBehaviour
+{
+	private int score = 0;
+	public GUISkin customSkin;
+	public Canvas canvasmenu;
+	public int scoreFinal = 0;
+	public bool gameOver = false;
+	public Canvas canvasopendoor;
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		Debug.Log("OnTriggerEnter() was called");
+		// Only the canvas enable depends on the tag. The log, the +10 and the Destroy run for
+		// every collider that enters.
+		if ((other.tag == "coin")) ((Behaviour) canvasopendoor).enabled = true;
+		Debug.Log("Other object is a coin");
+		score += 10;
+		Debug.Log(("ScoreFinal" + score));
+		Destroy(other.gameObject);
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.skin = customSkin;
+		GUILayout.Label(("exp = " + score), new GUILayoutOption[]{});
+	}
+
+	public virtual void Awake()
+	{
+		// Checked only once, in Awake. Score starts at 0 there.
+		if ((score == 60 && !gameOver))
+		{
+			gameOver = true;
+			// Adds this run's score to the stored total. For example, 100 stored plus 60 gives
+			// 160.
+			scoreFinal = (PlayerPrefs.GetInt("scoreFinal") + score);
+			PlayerPrefs.SetInt("scoreFinal", scoreFinal);
+			((Behaviour) canvasmenu).enabled = true;
+		}
+	}
+}

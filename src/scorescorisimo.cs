@@ -1,0 +1,43 @@
+using UnityEngine;
+
+[System.Serializable]
+public class scorescorisimo : UnityEngine.MonoBehaviour
+{
+	private int score = 0;
+	public GUISkin customSkin;
+	public Canvas canvasmenu;
+	public int scoreFinal = 0;
+	public bool gameOver = false;
+	public Canvas canvasopendoor;
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		Debug.Log("OnTriggerEnter() was called");
+		// Only the canvas enable is tag-gated. Every entering collider still scores 10 and is
+		// destroyed.
+		if ((other.tag == "coin")) ((Behaviour) canvasopendoor).enabled = true;
+		Debug.Log("Other object is a coin");
+		score += 10;
+		Debug.Log(("ScoreFinal" + score));
+		Destroy(other.gameObject);
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.skin = customSkin;
+		GUILayout.Label(("exp = " + score), new GUILayoutOption[]{});
+	}
+
+	public virtual void Awake()
+	{
+		// Evaluated once, in Awake, while score is still 0.
+		if ((score == 60 && !gameOver))
+		{
+			gameOver = true;
+			// Adds to the persisted total, e.g. 200 stored plus 60 gives 260.
+			scoreFinal = (PlayerPrefs.GetInt("scoreFinal") + score);
+			PlayerPrefs.SetInt("scoreFinal", scoreFinal);
+			((Behaviour) canvasmenu).enabled = true;
+		}
+	}
+}

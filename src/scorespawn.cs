@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class scorespawn : UnityEngine.MonoBehaviour
+{
+	public Canvas buttonusar;
+	public Canvas buttonbuy2;
+
+	public virtual void Awake()
+	{
+		// Only the exact value 1 enables the button; a missing key reads as 0.
+		if (PlayerPrefs.GetInt("candy2buyactive") == 1) ((Behaviour) buttonusar).enabled = true;
+	}
+}
