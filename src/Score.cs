@@ -28,9 +28,9 @@ public class Score : UnityEngine.MonoBehaviour
 		GUILayout.Label(("exp = " + score), new GUILayoutOption[]{});
 	}
 
-	public virtual void Awake()
+	public virtual void Update()
 	{
-		// Checked only once, in Awake. Score starts at 0 there.
+		// Checked every frame; gameOver keeps the run from being added twice.
 		if ((score == 60 && !gameOver))
 		{
 			gameOver = true;

@@ -28,9 +28,9 @@ public class scorescorisimo : UnityEngine.MonoBehaviour
 		GUILayout.Label(("exp = " + score), new GUILayoutOption[]{});
 	}
 
-	public virtual void Awake()
+	public virtual void Update()
 	{
-		// Evaluated once, in Awake, while score is still 0.
+		// Evaluated every frame; gameOver keeps the run from being added twice.
 		if ((score == 60 && !gameOver))
 		{
 			gameOver = true;
