@@ -187,10 +187,12 @@ namespace UnityEngine
                 {
                     float min = o.position[i] - box.size[i] / 2, max = o.position[i] + box.size[i] / 2;
                     float d = ray.direction[i], start = ray.origin[i];
-                    if (d == 0 && (start < min || start > max))
-                        exit = -1;
                     if (d == 0)
+                    {
+                        if (start < min || start > max)
+                            exit = -1;
                         continue;
+                    }
                     enter = Math.Max(enter, Math.Min((min - start) / d, (max - start) / d));
                     exit = Math.Min(exit, Math.Max((min - start) / d, (max - start) / d));
                 }
