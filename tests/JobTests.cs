@@ -158,6 +158,7 @@ public class JobTests
         Assert.Contains("PlayerSkinSelector.cupcake3\nPlayerSkinSelector.score \"Highscore: 50\"\nPlayerSkinSelector.score2 \"Highscore: 50\"", shown);
         shown = Play("Gameplay", "show");
         Assert.Equal(new[] { "Player3" }, Characters(shown));
+        Assert.Empty(Characters(Play("GamePlay", "show")));
         PlayerPrefs.SetInt("selectedPlayer", 2);
         Assert.Contains("\nPlayer2\n", Play("GamePlay", "show"));
     }
