@@ -26,7 +26,7 @@ public class CharacterSelect : MonoBehaviour
             RaycastHit hit;
             // Only colliders within 100 units of the main camera count. The ray needs a camera
             // tagged MainCamera.
-            if (Physics.Raycast(ray, out hit, (float)100)) {
+            if (Physics.Raycast(ray, out hit, 100)) {
                 // Matching is done by collider name, so renaming "Player1" to "Player6" in the
                 // scene turns off their selection.
                 if (hit.collider.name == "Player1")
@@ -51,42 +51,42 @@ public class CharacterSelect : MonoBehaviour
     /// </summary>
     public virtual void SelectedCharacter1()
     {
-        Debug.Log((object)"Character 1 SELECTED");
+        Debug.Log("Character 1 SELECTED");
         selectedPlayer = 1;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCharacter2()
     {
-        Debug.Log((object)"Character 2 SELECTED");
+        Debug.Log("Character 2 SELECTED");
         selectedPlayer = 2;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCharacter3()
     {
-        Debug.Log((object)"Character 3 SELECTED");
+        Debug.Log("Character 3 SELECTED");
         selectedPlayer = 3;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCharacter4()
     {
-        Debug.Log((object)"Character 4 SELECTED");
+        Debug.Log("Character 4 SELECTED");
         selectedPlayer = 4;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCharacter5()
     {
-        Debug.Log((object)"Character 5 SELECTED");
+        Debug.Log("Character 5 SELECTED");
         selectedPlayer = 5;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCharacter6()
     {
-        Debug.Log((object)"Character 6 SELECTED");
+        Debug.Log("Character 6 SELECTED");
         selectedPlayer = 6;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }

@@ -21,19 +21,19 @@ public class CoinScore : MonoBehaviour
         // Adds the saved total to any count set in the Inspector, so candy carries over between
         // sessions; with no saved key the start is 0 plus that count.
         candy = PlayerPrefs.GetInt("candyfinal") + candy;
-        candyscore.text = RuntimeServices.op_Addition(" ", (object)candy);
+        candyscore.text = RuntimeServices.op_Addition(" ", candy);
     }
 
     public virtual void OnTriggerEnter2D(Collider2D other)
     {
-        Debug.Log((object)"OnTriggerEnter() was called");
+        Debug.Log("OnTriggerEnter() was called");
         // Only objects tagged "candy" count; any other trigger is ignored.
-        if (((Component)other).tag == "candy") {
+        if (other.tag == "candy") {
             candy++;
-            candyscore.text = RuntimeServices.op_Addition(" ", (object)candy);
-            Debug.Log((object)"Other object is a coin");
-            Debug.Log((object)RuntimeServices.op_Addition("Score is now ", (object)candy));
-            Destroy((UnityEngine.Object)((Component)other).gameObject);
+            candyscore.text = RuntimeServices.op_Addition(" ", candy);
+            Debug.Log("Other object is a coin");
+            Debug.Log(RuntimeServices.op_Addition("Score is now ", candy));
+            Destroy(other.gameObject);
             // The total is saved on every pickup, so it survives even if the level ends abruptly.
             PlayerPrefs.SetInt("candyfinal", candy);
         }
@@ -48,7 +48,7 @@ public class CoinScore : MonoBehaviour
     public virtual void Main()
     {
         // Both labels use the "Candy: " prefix, while Start and pickups use a single space.
-        candyscore.text = RuntimeServices.op_Addition("Candy: ", (object)candy);
-        candyscore2.text = RuntimeServices.op_Addition("Candy: ", (object)candy);
+        candyscore.text = RuntimeServices.op_Addition("Candy: ", candy);
+        candyscore2.text = RuntimeServices.op_Addition("Candy: ", candy);
     }
 }

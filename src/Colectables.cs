@@ -15,14 +15,14 @@ public class Colectables : MonoBehaviour
     public virtual void OnTriggerEnter2D(Collider2D other)
     {
         // Reacts only to the object tagged "Player".
-        if (((Component)other).tag == "Player") {
-            Debug.Log((object)"Other object is a coin");
+        if (other.tag == "Player") {
+            Debug.Log("Other object is a coin");
             // This count belongs to this object and is lost when it is destroyed, so the label
             // only ever shows 1.
             candy++;
-            candyscore.text = RuntimeServices.op_Addition("Score: ", (object)candy);
-            Debug.Log((object)RuntimeServices.op_Addition("Coin is now ", (object)candy));
-            Destroy((UnityEngine.Object)((Component)this).gameObject);
+            candyscore.text = RuntimeServices.op_Addition("Score: ", candy);
+            Debug.Log(RuntimeServices.op_Addition("Coin is now ", candy));
+            Destroy(gameObject);
         }
     }
 

@@ -36,7 +36,7 @@ public class CupCakeChoose : MonoBehaviour
 
     public virtual void Cup2()
     {
-        Debug.Log((object)"Character 2 SELECTED");
+        Debug.Log("Character 2 SELECTED");
         CupObject1.SetActiveRecursively(false);
         CupObject2.SetActiveRecursively(true);
         CupObject3.SetActiveRecursively(false);
@@ -49,7 +49,7 @@ public class CupCakeChoose : MonoBehaviour
 
     public virtual void Cup3()
     {
-        Debug.Log((object)"Character 3 SELECTED");
+        Debug.Log("Character 3 SELECTED");
         CupObject1.SetActiveRecursively(false);
         CupObject2.SetActiveRecursively(false);
         CupObject3.SetActiveRecursively(true);
@@ -62,7 +62,7 @@ public class CupCakeChoose : MonoBehaviour
 
     public virtual void Cup4()
     {
-        Debug.Log((object)"Character 4 SELECTED");
+        Debug.Log("Character 4 SELECTED");
         CupObject1.SetActiveRecursively(false);
         CupObject2.SetActiveRecursively(false);
         CupObject3.SetActiveRecursively(false);
@@ -75,7 +75,7 @@ public class CupCakeChoose : MonoBehaviour
 
     public virtual void Cup5()
     {
-        Debug.Log((object)"Character 5 SELECTED");
+        Debug.Log("Character 5 SELECTED");
         CupObject1.SetActiveRecursively(false);
         CupObject2.SetActiveRecursively(false);
         CupObject3.SetActiveRecursively(false);
@@ -88,7 +88,7 @@ public class CupCakeChoose : MonoBehaviour
 
     public virtual void Cup6()
     {
-        Debug.Log((object)"Character 6 SELECTED");
+        Debug.Log("Character 6 SELECTED");
         CupObject1.SetActiveRecursively(false);
         CupObject2.SetActiveRecursively(false);
         CupObject3.SetActiveRecursively(false);
@@ -105,14 +105,14 @@ public class CupCakeChoose : MonoBehaviour
     /// </summary>
     public virtual void SelectedCup1()
     {
-        Debug.Log((object)"Character 1 SELECTED");
+        Debug.Log("Character 1 SELECTED");
         selectedPlayer = 1;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup2()
     {
-        Debug.Log((object)"Character 2 SELECTED");
+        Debug.Log("Character 2 SELECTED");
         selectedPlayer = 2;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
@@ -123,28 +123,28 @@ public class CupCakeChoose : MonoBehaviour
     /// </summary>
     public virtual void SelectedCup33()
     {
-        Debug.Log((object)"Character 3 SELECTED");
+        Debug.Log("Character 3 SELECTED");
         selectedPlayer = 3;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup4()
     {
-        Debug.Log((object)"Character 4 SELECTED");
+        Debug.Log("Character 4 SELECTED");
         selectedPlayer = 4;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup5()
     {
-        Debug.Log((object)"Character 5 SELECTED");
+        Debug.Log("Character 5 SELECTED");
         selectedPlayer = 5;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup6()
     {
-        Debug.Log((object)"Character 6 SELECTED");
+        Debug.Log("Character 6 SELECTED");
         selectedPlayer = 6;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }

@@ -81,196 +81,196 @@ public class CupCakeChoose2 : MonoBehaviour
     /// </summary>
     public virtual void Candy1()
     {
-        Debug.Log((object)"Character 13 SELECTED");
+        Debug.Log("Character 13 SELECTED");
         selectedPlayer = 13;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Candy2()
     {
-        Debug.Log((object)"Character 14 SELECTED");
+        Debug.Log("Character 14 SELECTED");
         selectedPlayer = 14;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup1()
     {
-        Debug.Log((object)"Character 1 SELECTED");
+        Debug.Log("Character 1 SELECTED");
         selectedPlayer = 1;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup2()
     {
-        Debug.Log((object)"Character 2 SELECTED");
+        Debug.Log("Character 2 SELECTED");
         selectedPlayer = 2;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup3()
     {
-        Debug.Log((object)"Character 3 SELECTED");
+        Debug.Log("Character 3 SELECTED");
         selectedPlayer = 3;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup4()
     {
-        Debug.Log((object)"Character 4 SELECTED");
+        Debug.Log("Character 4 SELECTED");
         selectedPlayer = 4;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup5()
     {
-        Debug.Log((object)"Character 5 SELECTED");
+        Debug.Log("Character 5 SELECTED");
         selectedPlayer = 5;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup6()
     {
-        Debug.Log((object)"Character 6 SELECTED");
+        Debug.Log("Character 6 SELECTED");
         selectedPlayer = 6;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup7()
     {
-        Debug.Log((object)"Character 7 SELECTED");
+        Debug.Log("Character 7 SELECTED");
         selectedPlayer = 7;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup8()
     {
-        Debug.Log((object)"Character 8 SELECTED");
+        Debug.Log("Character 8 SELECTED");
         selectedPlayer = 8;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup9()
     {
-        Debug.Log((object)"Character 9 SELECTED");
+        Debug.Log("Character 9 SELECTED");
         selectedPlayer = 9;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup10()
     {
-        Debug.Log((object)"Character 10 SELECTED");
+        Debug.Log("Character 10 SELECTED");
         selectedPlayer = 10;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup11()
     {
-        Debug.Log((object)"Character 11 SELECTED");
+        Debug.Log("Character 11 SELECTED");
         selectedPlayer = 11;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void Cup12()
     {
-        Debug.Log((object)"Character 12 SELECTED");
+        Debug.Log("Character 12 SELECTED");
         selectedPlayer = 12;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup1()
     {
-        Debug.Log((object)"Character 1 SELECTED");
+        Debug.Log("Character 1 SELECTED");
         selectedPlayer = 1;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup2()
     {
-        Debug.Log((object)"Character 2 SELECTED");
+        Debug.Log("Character 2 SELECTED");
         selectedPlayer = 2;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup3()
     {
-        Debug.Log((object)"Character 3 SELECTED");
+        Debug.Log("Character 3 SELECTED");
         selectedPlayer = 3;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup4()
     {
-        Debug.Log((object)"Character 4 SELECTED");
+        Debug.Log("Character 4 SELECTED");
         selectedPlayer = 4;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup5()
     {
-        Debug.Log((object)"Character 5 SELECTED");
+        Debug.Log("Character 5 SELECTED");
         selectedPlayer = 5;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup6()
     {
-        Debug.Log((object)"Character 6 SELECTED");
+        Debug.Log("Character 6 SELECTED");
         selectedPlayer = 6;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup7()
     {
-        Debug.Log((object)"Character 7 SELECTED");
+        Debug.Log("Character 7 SELECTED");
         selectedPlayer = 7;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup8()
     {
-        Debug.Log((object)"Character 8 SELECTED");
+        Debug.Log("Character 8 SELECTED");
         selectedPlayer = 8;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup9()
     {
-        Debug.Log((object)"Character 9 SELECTED");
+        Debug.Log("Character 9 SELECTED");
         selectedPlayer = 9;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup10()
     {
-        Debug.Log((object)"Character 10 SELECTED");
+        Debug.Log("Character 10 SELECTED");
         selectedPlayer = 10;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup11()
     {
-        Debug.Log((object)"Character 11 SELECTED");
+        Debug.Log("Character 11 SELECTED");
         selectedPlayer = 11;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCup12()
     {
-        Debug.Log((object)"Character 12 SELECTED");
+        Debug.Log("Character 12 SELECTED");
         selectedPlayer = 12;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCandy1()
     {
-        Debug.Log((object)"Character 13 SELECTED");
+        Debug.Log("Character 13 SELECTED");
         selectedPlayer = 13;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
 
     public virtual void SelectedCandy2()
     {
-        Debug.Log((object)"Character 14 SELECTED");
+        Debug.Log("Character 14 SELECTED");
         selectedPlayer = 14;
         PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
     }
@@ -308,7 +308,7 @@ public class CupCakeChoose2 : MonoBehaviour
         // This runs after the purchase branch, so the flag just set to 1 also saves choice 13
         // before the scene change happens.
         if (PlayerPrefs.GetInt("candy1buyactive") == 1) {
-            Debug.Log((object)"Character 13 SELECTED");
+            Debug.Log("Character 13 SELECTED");
             selectedPlayer = 13;
             PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
         }
@@ -327,7 +327,7 @@ public class CupCakeChoose2 : MonoBehaviour
             Application.LoadLevel("GamePlay2finalisimo");
         }
         if (PlayerPrefs.GetInt("candyrocket") == 1) {
-            Debug.Log((object)"Character 14 Selected");
+            Debug.Log("Character 14 Selected");
             selectedPlayer = 14;
             PlayerPrefs.SetInt("selectedPlayer", selectedPlayer);
         }

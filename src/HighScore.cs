@@ -34,8 +34,8 @@ public class HighScore : MonoBehaviour
         PlayerPrefs.GetInt("candyrocket");
         // Runs every frame so the candy labels follow purchases that change "candyfinal" on this
         // screen.
-        candy.text = RuntimeServices.op_Addition(string.Empty, (object)PlayerPrefs.GetInt("candyfinal"));
-        candy2.text = RuntimeServices.op_Addition(string.Empty, (object)PlayerPrefs.GetInt("candyfinal"));
+        candy.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("candyfinal"));
+        candy2.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("candyfinal"));
     }
 
     /// <summary>
@@ -46,8 +46,8 @@ public class HighScore : MonoBehaviour
     {
         PlayerPrefs.GetInt("candy1buyactive");
         PlayerPrefs.GetInt("candyrocket");
-        score.text = RuntimeServices.op_Addition("Score: ", (object)PlayerPrefs.GetInt("BestScore"));
-        score2.text = RuntimeServices.op_Addition("Score: ", (object)PlayerPrefs.GetInt("BestScore"));
+        score.text = RuntimeServices.op_Addition("Score: ", PlayerPrefs.GetInt("BestScore"));
+        score2.text = RuntimeServices.op_Addition("Score: ", PlayerPrefs.GetInt("BestScore"));
         // Each threshold is checked on its own, so a score of 70 activates buttons 2 to 7
         // together. The thresholds rise in order: 20, 35, 45, 55, 65, 70, 90, 130, 175, 200, 300.
         if (PlayerPrefs.GetInt("BestScore") >= 20)

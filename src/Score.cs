@@ -15,7 +15,7 @@ public class Score : UnityEngine.MonoBehaviour
 		Debug.Log("OnTriggerEnter() was called");
 		// Only the canvas enable depends on the tag. The log, the +10 and the Destroy run for
 		// every collider that enters.
-		if ((other.tag == "coin")) ((Behaviour) canvasopendoor).enabled = true;
+		if ((other.tag == "coin")) canvasopendoor.enabled = true;
 		Debug.Log("Other object is a coin");
 		score += 10;
 		Debug.Log(("ScoreFinal" + score));
@@ -38,7 +38,7 @@ public class Score : UnityEngine.MonoBehaviour
 			// 160.
 			scoreFinal = (PlayerPrefs.GetInt("scoreFinal") + score);
 			PlayerPrefs.SetInt("scoreFinal", scoreFinal);
-			((Behaviour) canvasmenu).enabled = true;
+			canvasmenu.enabled = true;
 		}
 	}
 }

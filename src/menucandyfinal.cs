@@ -19,8 +19,8 @@ public class menucandyfinal : UnityEngine.MonoBehaviour
 		score.text = ("exp: " + PlayerPrefs.GetInt("scoreFinal"));
 		// Thresholds are cumulative. For example, 2340 unlocks bus2 and bus3 but not bus4, which
 		// needs 2342.
-		if (PlayerPrefs.GetInt("scoreFinal") >= 2320) ((Behaviour) bus2Unlockcanvas).enabled = true;
-		if (PlayerPrefs.GetInt("scoreFinal") >= 2335) ((Behaviour) bus3Unlockcanvas).enabled = true;
-		if (PlayerPrefs.GetInt("scoreFinal") >= 2342) ((Behaviour) bus4Unlockcanvas).enabled = true;
+		if (PlayerPrefs.GetInt("scoreFinal") >= 2320) bus2Unlockcanvas.enabled = true;
+		if (PlayerPrefs.GetInt("scoreFinal") >= 2335) bus3Unlockcanvas.enabled = true;
+		if (PlayerPrefs.GetInt("scoreFinal") >= 2342) bus4Unlockcanvas.enabled = true;
 	}
 }

@@ -15,7 +15,7 @@ public class scorescorisimo : UnityEngine.MonoBehaviour
 		Debug.Log("OnTriggerEnter() was called");
 		// Only the canvas enable is tag-gated. Every entering collider still scores 10 and is
 		// destroyed.
-		if ((other.tag == "coin")) ((Behaviour) canvasopendoor).enabled = true;
+		if ((other.tag == "coin")) canvasopendoor.enabled = true;
 		Debug.Log("Other object is a coin");
 		score += 10;
 		Debug.Log(("ScoreFinal" + score));
@@ -37,7 +37,7 @@ public class scorescorisimo : UnityEngine.MonoBehaviour
 			// Adds to the persisted total, e.g. 200 stored plus 60 gives 260.
 			scoreFinal = (PlayerPrefs.GetInt("scoreFinal") + score);
 			PlayerPrefs.SetInt("scoreFinal", scoreFinal);
-			((Behaviour) canvasmenu).enabled = true;
+			canvasmenu.enabled = true;
 		}
 	}
 }

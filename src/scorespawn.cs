@@ -9,6 +9,6 @@ public class scorespawn : UnityEngine.MonoBehaviour
 	public virtual void Awake()
 	{
 		// Only the exact value 1 enables the button; a missing key reads as 0.
-		if (PlayerPrefs.GetInt("candyrocket") == 1) ((Behaviour) buttonusar).enabled = true;
+		if (PlayerPrefs.GetInt("candyrocket") == 1) buttonusar.enabled = true;
 	}
 }
