@@ -22,6 +22,6 @@ public class CoinCollector : UnityEngine.MonoBehaviour
 	public virtual void OnGUI()
 	{
 		// Immediate-mode GUI, redrawn every frame from the current count.
-		GUILayout.Label(("coin = " + coin), new GUILayoutOption[]{});
+		GUILayout.Label("coin = " + coin);
 	}
 }

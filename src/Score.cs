@@ -25,7 +25,7 @@ public class Score : UnityEngine.MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.skin = customSkin;
-		GUILayout.Label(("exp = " + score), new GUILayoutOption[]{});
+		GUILayout.Label("exp = " + score);
 	}
 
 	public virtual void Update()

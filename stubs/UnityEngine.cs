@@ -296,10 +296,6 @@ namespace UnityEngine
     {
     }
 
-    public class GUILayoutOption
-    {
-    }
-
     public static class GUI
     {
         public static GUISkin skin;
@@ -307,7 +303,7 @@ namespace UnityEngine
 
     public static class GUILayout
     {
-        public static void Label(string text, params GUILayoutOption[] options)
+        public static void Label(string text)
         {
             Console.WriteLine(text);
         }
