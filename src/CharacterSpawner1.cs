@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Four-character version of the spawner, for scenes that hold only "Player1" to "Player4".

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Reads the shared "selectedPlayer" choice and shows the second character object only when that

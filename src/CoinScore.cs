@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Counts candy picked up in play and adds it to the running total kept in the "candyfinal"
@@ -21,7 +20,7 @@ public class CoinScore : MonoBehaviour
         // Adds the saved total to any count set in the Inspector, so candy carries over between
         // sessions; with no saved key the start is 0 plus that count.
         candy = PlayerPrefs.GetInt("candyfinal") + candy;
-        candyscore.text = RuntimeServices.op_Addition(" ", candy);
+        candyscore.text = " " + candy;
     }
 
     public virtual void OnTriggerEnter2D(Collider2D other)
@@ -30,9 +29,9 @@ public class CoinScore : MonoBehaviour
         // Only objects tagged "candy" count; any other trigger is ignored.
         if (other.tag == "candy") {
             candy++;
-            candyscore.text = RuntimeServices.op_Addition(" ", candy);
+            candyscore.text = " " + candy;
             Debug.Log("Other object is a coin");
-            Debug.Log(RuntimeServices.op_Addition("Score is now ", candy));
+            Debug.Log("Score is now " + candy);
             Destroy(other.gameObject);
             // The total is saved on every pickup, so it survives even if the level ends abruptly.
             PlayerPrefs.SetInt("candyfinal", candy);
@@ -48,7 +47,7 @@ public class CoinScore : MonoBehaviour
     public virtual void Main()
     {
         // Both labels use the "Candy: " prefix, while Start and pickups use a single space.
-        candyscore.text = RuntimeServices.op_Addition("Candy: ", candy);
-        candyscore2.text = RuntimeServices.op_Addition("Candy: ", candy);
+        candyscore.text = "Candy: " + candy;
+        candyscore2.text = "Candy: " + candy;
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Attached to the collectible itself, so the pickup removes this object, not the player.
@@ -20,8 +19,8 @@ public class Colectables : MonoBehaviour
             // This count belongs to this object and is lost when it is destroyed, so the label
             // only ever shows 1.
             candy++;
-            candyscore.text = RuntimeServices.op_Addition("Score: ", candy);
-            Debug.Log(RuntimeServices.op_Addition("Coin is now ", candy));
+            candyscore.text = "Score: " + candy;
+            Debug.Log("Coin is now " + candy);
             Destroy(gameObject);
         }
     }

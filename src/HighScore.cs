@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Menu screen that shows the best score and the saved candy total, unlocks character buttons by
@@ -34,8 +33,8 @@ public class HighScore : MonoBehaviour
         PlayerPrefs.GetInt("candyrocket");
         // Runs every frame so the candy labels follow purchases that change "candyfinal" on this
         // screen.
-        candy.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("candyfinal"));
-        candy2.text = RuntimeServices.op_Addition(string.Empty, PlayerPrefs.GetInt("candyfinal"));
+        candy.text = string.Empty + PlayerPrefs.GetInt("candyfinal");
+        candy2.text = string.Empty + PlayerPrefs.GetInt("candyfinal");
     }
 
     /// <summary>
@@ -46,8 +45,8 @@ public class HighScore : MonoBehaviour
     {
         PlayerPrefs.GetInt("candy1buyactive");
         PlayerPrefs.GetInt("candyrocket");
-        score.text = RuntimeServices.op_Addition("Score: ", PlayerPrefs.GetInt("BestScore"));
-        score2.text = RuntimeServices.op_Addition("Score: ", PlayerPrefs.GetInt("BestScore"));
+        score.text = "Score: " + PlayerPrefs.GetInt("BestScore");
+        score2.text = "Score: " + PlayerPrefs.GetInt("BestScore");
         // Each threshold is checked on its own, so a score of 70 activates buttons 2 to 7
         // together. The thresholds rise in order: 20, 35, 45, 55, 65, 70, 90, 130, 175, 200, 300.
         if (PlayerPrefs.GetInt("BestScore") >= 20)
